@@ -149,9 +149,6 @@ namespace FullMotion.LiveForSpeed.InSim
                     catch (IOException)
                     {
                     }
-                    catch (InvalidOperationException)
-                    {
-                    }
                 }
                 CloseConnection();
             }
