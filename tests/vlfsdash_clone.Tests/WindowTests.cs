@@ -14,7 +14,7 @@ namespace vlfsdash_clone.Tests
             using (Form1 form = new Form1())
             {
                 form.Show();
-                Assert.Equal(new Size(800, 600), form.ClientSize);
+                Assert.Equal(Color.Black, form.BackColor);
                 Assert.Equal(FormBorderStyle.None, form.FormBorderStyle);
                 Assert.Equal(6, form.Controls.OfType<AGauge.AGauge>().Count());
                 PictureBox[] pictures = form.Controls.OfType<PictureBox>().ToArray();
