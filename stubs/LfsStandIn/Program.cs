@@ -12,7 +12,8 @@
 //   ping                                          TINY_NONE (the program should answer it)
 //   wait <ms>                                     pause
 //
-// Blank lines and lines starting with # are ignored. It exits at the end of standard input.
+// Blank lines and lines starting with # are ignored. The lines are read once the first program has
+// connected and asked for OutGauge; it exits at the end of standard input.
 
 using System;
 using System.Collections.Generic;
@@ -46,6 +47,10 @@ class Program
         t.IsBackground = true;
         t.Start();
 
+        // A fed file plays out once the first program is there to receive it.
+        lock (sync)
+            while (!gaugeAsked)
+                Monitor.Wait(sync);
         string line;
         while ((line = Console.In.ReadLine()) != null)
         {
@@ -113,7 +118,10 @@ class Program
                     {
                         uint interval = BitConverter.ToUInt32(p, 4);
                         lock (sync)
+                        {
                             gaugeAsked = interval > 0;
+                            Monitor.PulseAll(sync);
+                        }
                         Console.WriteLine("SMALL_SSG: OutGauge interval " + interval);
                     }
                     else
