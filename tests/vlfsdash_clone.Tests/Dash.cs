@@ -57,7 +57,8 @@ namespace vlfsdash_clone.Tests
 
         public void Dispose()
         {
-            Form.Close();
+            if (!Form.IsDisposed)
+                Form.Close();
             Form.Dispose();
         }
     }

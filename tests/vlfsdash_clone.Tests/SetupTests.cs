@@ -32,6 +32,10 @@ namespace vlfsdash_clone.Tests
                 saved.Reload();
                 Assert.Equal(new object[] { "127.0.0.1", lfs.Port, 2.24F, true, true, 20 },
                     new object[] { saved.ip, saved.port, saved.speed, saved.OnTop, saved.digital, saved.fuel });
+
+                // Closing the window closes the connection.
+                dash.Form.Close();
+                lfs.WaitFor("TINY_CLOSE");
             }
         }
 

@@ -49,7 +49,10 @@ namespace vlfsdash_clone.Tests
             process.StandardInput.WriteLine(line);
         }
 
-        /// <summary>Waits until the stand-in has printed a line containing text; returns it.</summary>
+        /// <summary>
+        /// Waits until the stand-in prints a line containing text; returns it and forgets the lines
+        /// up to it.
+        /// </summary>
         public string WaitFor(string text)
         {
             DateTime end = DateTime.Now.AddSeconds(10);
@@ -57,11 +60,12 @@ namespace vlfsdash_clone.Tests
             {
                 lock (output)
                 {
-                    string found = output.Find(l => l != null && l.Contains(text));
-                    if (found != null)
+                    int found = output.FindIndex(l => l != null && l.Contains(text));
+                    if (found >= 0)
                     {
-                        output.Clear();
-                        return found;
+                        string line = output[found];
+                        output.RemoveRange(0, found + 1);
+                        return line;
                     }
                 }
                 Thread.Sleep(10);

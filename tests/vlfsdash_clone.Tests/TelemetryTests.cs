@@ -150,10 +150,13 @@ namespace vlfsdash_clone.Tests
             {
                 lfs.Send("view 3");
                 Ui.Until(() => dash.Get<byte>("playerid") == 3);
+                // Events arrive in order, so once player 4 is viewed the lap before it is handled.
                 lfs.Send("lap 5 1:20.00");
-                lfs.WaitFor("IS_LAP");
-                dash.Gauge(lfs, "XRT 5000 30 0 0.5 3 - one two");
-                Assert.Equal("one", dash.Get<Label>("lblMisc1").Text);
+                lfs.Send("view 4");
+                Ui.Until(() => dash.Get<byte>("playerid") == 4);
+                Assert.Equal(new TimeSpan(9, 9, 9), dash.Get<TimeSpan>("time"));
+                lfs.Send("view 3");
+                Ui.Until(() => dash.Get<byte>("playerid") == 3);
 
                 string[] laps = { "1:23.45", "1:25.00", "start", "1:30.00" };
                 string[] best = { "Best: 1:23.45", "Best: 1:23.45", null, "Best: 1:30.00" };
