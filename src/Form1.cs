@@ -74,8 +74,8 @@ namespace vlfsdash_clone
 		private TimeSpan best = new TimeSpan(9, 9, 9);
 		/// <summary>
 		/// This factor multiplies the raw speed for both the dial and the readout. 2.24 selects the
-		/// MPH label; anything else is labelled KPH. It is zero until setup is run, so speed reads
-		/// 0.
+		/// MPH label; anything else is labelled KPH. It is restored from the saved settings when the
+		/// form loads.
 		/// </summary>
 		private float speedformat = 0;
 		private bool FuelUpdate = false;
@@ -1210,6 +1210,7 @@ namespace vlfsdash_clone
 			this.Name = "Form1";
 			this.Text = "VLFSDash Clone";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+			this.Load += new System.EventHandler(this.Form1_Load);
 			this.cmsMenu.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pbExit)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pbSetup)).EndInit();
@@ -1253,6 +1254,29 @@ namespace vlfsdash_clone
 			
 			InitializeComponent();
 		}
+        #endregion
+
+        #region Load
+        /// <summary>
+        /// The options that setup saved in an earlier session are restored, and the dashboard
+        /// connects with them.
+        /// </summary>
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            ip = Properties.Settings.Default.ip;
+            port = Properties.Settings.Default.port;
+            reply = Properties.Settings.Default.replyport;
+            interval = Properties.Settings.Default.interval;
+            speedformat = Properties.Settings.Default.speed;
+            if (speedformat == 2.24F)
+                lblSpeedText.Text = "MPH";
+            else
+                lblSpeedText.Text = "KPH";
+            this.TopMost = Properties.Settings.Default.OnTop;
+            digital = Properties.Settings.Default.digital;
+            fuelAlarm = Properties.Settings.Default.fuel;
+            Connect();
+        }
         #endregion
 
         #region Connect
@@ -1988,7 +2012,7 @@ namespace vlfsdash_clone
 
             if (t.Hours > 0)
             {
-                return String.Format("{0}:{1}:{2:00}.{3:00}", Math.Abs(t.Hours), Math.Abs(t.Minutes), Math.Abs(t.Seconds), Math.Abs(ms));
+                return String.Format("{0}:{1:00}:{2:00}.{3:00}", Math.Abs(t.Hours), Math.Abs(t.Minutes), Math.Abs(t.Seconds), Math.Abs(ms));
             }
 
             if (t.Minutes > 0)

@@ -12,9 +12,27 @@ namespace vlfsdash_clone.Tests
     {
         public readonly Form1 Form = new Form1();
 
-        public Dash()
+        /// <summary>
+        /// Shows the dashboard, which connects with the saved setup. Unless that is kept, the
+        /// start is pointed at a port where nothing answers, as without LFS.
+        /// </summary>
+        public Dash(bool keepSavedSetup = false)
         {
+            if (!keepSavedSetup)
+                StartWithoutLfs();
             Form.Show();
+        }
+
+        /// <summary>
+        /// Saves KPH and a port where nothing answers, and closes the message that the start's
+        /// failed connection shows.
+        /// </summary>
+        public static void StartWithoutLfs()
+        {
+            Properties.Settings.Default.port = StandIn.FreePort();
+            Properties.Settings.Default.speed = 3.6F;
+            Properties.Settings.Default.Save();
+            Ui.WhenOpen("MessageBox", box => box.Close());
         }
 
         public T Get<T>(string name)

@@ -36,6 +36,19 @@ namespace vlfsdash_clone.Tests
                 // Closing the window closes the connection.
                 dash.Form.Close();
                 lfs.WaitFor("TINY_CLOSE");
+
+                // A restart restores the saved setup and connects with it.
+                using (Dash restarted = new Dash(keepSavedSetup: true))
+                {
+                    Assert.Contains("UDPPort " + saved.replyport, lfs.WaitFor("IS_ISI"));
+                    lfs.WaitFor("SMALL_SSG");
+                    Assert.Equal("MPH", restarted.Get<Label>("lblSpeedText").Text);
+                    Assert.True(restarted.Form.TopMost);
+                    Assert.Equal(20, restarted.Get<int>("fuelAlarm"));
+                    Assert.True(restarted.Get<bool>("digital"));
+                    restarted.Gauge(lfs, "XRT 5234 33.3 0.85 0.5 3 -");
+                    Assert.Equal("75", restarted.Get<Label>("lblSpeed").Text);
+                }
             }
         }
 
@@ -58,9 +71,9 @@ namespace vlfsdash_clone.Tests
 
                 Assert.Equal(port, shown);
                 Assert.Equal(port, saved.port);
-                Assert.Equal(0, dash.Get<int>("port"));
-                Assert.Equal(0F, dash.Get<float>("speedformat"));
-                Assert.Equal("", dash.Get<Label>("lblSpeedText").Text);
+                Assert.Equal(port, dash.Get<int>("port"));
+                Assert.Equal(3.6F, dash.Get<float>("speedformat"));
+                Assert.Equal("KPH", dash.Get<Label>("lblSpeedText").Text);
             }
         }
 

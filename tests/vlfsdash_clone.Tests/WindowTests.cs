@@ -11,6 +11,7 @@ namespace vlfsdash_clone.Tests
         [Fact]
         public void Dashboard_OpensWithItsDialsLampsAndMenu()
         {
+            Dash.StartWithoutLfs();
             using (Form1 form = new Form1())
             {
                 form.Show();
@@ -33,6 +34,7 @@ namespace vlfsdash_clone.Tests
                 f => () => Ui.Click(Ui.Field<PictureBox>(f, "pbExit")),
                 f => () => Ui.Field<ToolStripMenuItem>(f, "exitToolStripMenuItem").PerformClick() })
             {
+                Dash.StartWithoutLfs();
                 Form1 form = new Form1();
                 form.Shown += (s, e) => exit(form)();
                 Application.Run(form);
